@@ -52,7 +52,7 @@ namespace UpdateApp.Package.Utility
         {
             try
             {
-                string address = AppController.Dec("lPbw/LDPi3XKptINsyTvTHsN9NvLE+nOozb+ILQH6Qq5hzoGfi9wAcsDvoO+T1awuOOEc/naX6GVNYhdRlUtMmuPiB+4xwalp2c3wCEjrZgGRpZnLYO50inJb/4kJP4c");
+                string address = AppController.Dec(Properties.Settings.Default.ApiAddress);
                 Rest = RestClient.For<IMethod>(address);
             }
             catch { }

@@ -2,6 +2,7 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using UpdateApp.Package.Utility;
 
@@ -25,7 +26,7 @@ namespace ZalroRix.Package.Utility
         {
             // The icon is loaded from a path relative to the working directory, so the program
             // must be started from its own folder or Image.FromFile throws.
-            var successIcon = Icon.FromHandle(((Bitmap)Image.FromFile(Environment.CurrentDirectory + "\\asset\\pic\\success.png")).GetHicon());
+            var successIcon = Icon.FromHandle(((Bitmap)Image.FromFile(Path.Combine(Environment.CurrentDirectory, "asset", "pic", "success.png"))).GetHicon());
 
             var xtraSuccess = new XtraMessageBoxArgs
             {
@@ -61,7 +62,7 @@ namespace ZalroRix.Package.Utility
         }
         public static void DuplicateAlert()
         {
-            var duplicateIcon = Icon.FromHandle(((Bitmap)Image.FromFile(Environment.CurrentDirectory + "\\asset\\pic\\warning.png")).GetHicon());
+            var duplicateIcon = Icon.FromHandle(((Bitmap)Image.FromFile(Path.Combine(Environment.CurrentDirectory, "asset", "pic", "warning.png"))).GetHicon());
 
             var xtraDuplicate = new XtraMessageBoxArgs
             {
@@ -90,7 +91,7 @@ namespace ZalroRix.Package.Utility
         }
         public static void ErrorAlert(string message)
         {
-            var errorIcon = Icon.FromHandle(((Bitmap)Image.FromFile(Environment.CurrentDirectory + "\\asset\\pic\\warning.png")).GetHicon());
+            var errorIcon = Icon.FromHandle(((Bitmap)Image.FromFile(Path.Combine(Environment.CurrentDirectory, "asset", "pic", "warning.png"))).GetHicon());
 
             // AllowHtmlText lets the message contain HTML-style markup, so any literal angle
             // brackets in it are treated as tags.
@@ -122,7 +123,7 @@ namespace ZalroRix.Package.Utility
         }
         public static DialogResult QuestionAlert(string message)
         {
-            var questionIcon = Icon.FromHandle(((Bitmap)Image.FromFile(Environment.CurrentDirectory + "\\asset\\pic\\question.png")).GetHicon());
+            var questionIcon = Icon.FromHandle(((Bitmap)Image.FromFile(Path.Combine(Environment.CurrentDirectory, "asset", "pic", "question.png"))).GetHicon());
 
             var xtraQuestion = new XtraMessageBoxArgs
             {
@@ -160,7 +161,7 @@ namespace ZalroRix.Package.Utility
         }
         public static void SuccessAlertBackup(Form form, string message = "فایل پشتیبان با موفقیت برگردانده شد. برنامه باید بسته شود!")
         {
-            var successIcon = Icon.FromHandle(((Bitmap)Image.FromFile(Environment.CurrentDirectory + "\\asset\\pic\\success.png")).GetHicon());
+            var successIcon = Icon.FromHandle(((Bitmap)Image.FromFile(Path.Combine(Environment.CurrentDirectory, "asset", "pic", "success.png"))).GetHicon());
 
             var xtraSuccess = new XtraMessageBoxArgs
             {
@@ -203,7 +204,7 @@ namespace ZalroRix.Package.Utility
         /// </summary>
         public static void MacAddressError(Form form, string message = "لطفا درایور شبکه خود را فعال کنید در غیر اینصورت برنامه اجرا نمیشود!")
         {
-            var successIcon = Icon.FromHandle(((Bitmap)Image.FromFile(Environment.CurrentDirectory + "\\asset\\pic\\success.png")).GetHicon());
+            var successIcon = Icon.FromHandle(((Bitmap)Image.FromFile(Path.Combine(Environment.CurrentDirectory, "asset", "pic", "success.png"))).GetHicon());
 
             var xtraSuccess = new XtraMessageBoxArgs
             {
