@@ -84,12 +84,13 @@ namespace Tests
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
         }
 
-        // A program of the given version that, once started, leaves a file "started" beside itself.
+        // A program versioned as the SDK does (file version 2.1.0.0, product version 2.1.0+commit)
+        // that, once started, leaves a file "started" beside itself.
         private static void Build(string path, string version)
         {
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             var result = new CSharpCodeProvider().CompileAssemblyFromSource(new CompilerParameters { GenerateExecutable = true, OutputAssembly = path },
-                "[assembly: System.Reflection.AssemblyFileVersion(\"" + version + "\")] class P { static void Main() { System.IO.File.WriteAllText(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, \"started\"), \"\"); } }");
+                "[assembly: System.Reflection.AssemblyFileVersion(\"" + version + ".0\")] [assembly: System.Reflection.AssemblyInformationalVersion(\"" + version + "+commit\")] class P { static void Main() { System.IO.File.WriteAllText(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, \"started\"), \"\"); } }");
             Assert.Empty(result.Errors);
         }
 
@@ -114,8 +115,8 @@ namespace Tests
         public void UpdateReplacesTheOlderCopyWithTheServedBuildAndStartsIt()
         {
             string build = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "Dealer.exe");
-            Build(build, "2.1.0.0");
-            Build(Program, "1.0.0.0");
+            Build(build, "2.1.0");
+            Build(Program, "1.0.0");
             File.Delete(Path.Combine(Folder, "program", "started"));
             var server = StartServer(build, "secret");
             try
@@ -125,7 +126,7 @@ namespace Tests
             finally { server.Kill(); }
 
             Assert.Equal(File.ReadAllBytes(build), File.ReadAllBytes(Program));
-            Assert.Equal("2.1.0.0", AppController.GetAppVersion(Program));
+            Assert.Equal("2.1.0+commit", AppController.GetAppVersion(Program));
             for (int i = 0; i < 100 && !File.Exists(Path.Combine(Folder, "program", "started")); i++)
                 Thread.Sleep(100);
             Assert.True(File.Exists(Path.Combine(Folder, "program", "started")), "the new build was not started");
@@ -134,7 +135,7 @@ namespace Tests
         [Fact]
         public void NoNewerBuildWrongPasswordAndNoServerEachEndInABox()
         {
-            Build(Program, "1.0.0.0");
+            Build(Program, "1.0.0");
             var server = StartServer(Program, "secret");
             try
             {

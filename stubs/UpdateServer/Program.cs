@@ -46,10 +46,13 @@ namespace UpdateServer
             return new JObject { ["Type"] = 0, ["Message"] = "برنامه به روز است." };
         }
 
-        // The numeric part of a version such as 1.0.0+commit; an unreadable version counts as 0.0.
+        // The numeric part of a version such as 1.0.0+commit, missing parts as 0, so that 1.0.0
+        // equals 1.0.0.0; an unreadable version counts as 0.0.0.0.
         private static Version Numeric(string version)
         {
-            return Version.TryParse(version?.Split('+', '-')[0], out var numeric) ? numeric : new Version();
+            if (!Version.TryParse(version?.Split('+', '-')[0], out var numeric))
+                return new Version(0, 0, 0, 0);
+            return new Version(numeric.Major, numeric.Minor, Math.Max(numeric.Build, 0), Math.Max(numeric.Revision, 0));
         }
     }
 }
