@@ -177,12 +177,13 @@ namespace DevExpress.XtraEditors
                 form.AutoSize = true;
                 form.AutoSizeMode = AutoSizeMode.GrowAndShrink;
 
-                var table = new TableLayoutPanel { AutoSize = true, ColumnCount = 2, Padding = new Padding(12) };
-                table.Controls.Add(new PictureBox { Image = args.Icon?.ToBitmap(), SizeMode = PictureBoxSizeMode.AutoSize }, 0, 0);
-                table.Controls.Add(new Label { Text = args.Text, AutoSize = true, MaximumSize = new Size(420, 0), Margin = new Padding(12) }, 1, 0);
-                var bar = new FlowLayoutPanel { AutoSize = true, Anchor = AnchorStyles.None };
+                var message = new FlowLayoutPanel { AutoSize = true, WrapContents = false };
+                message.Controls.Add(new PictureBox { Image = args.Icon?.ToBitmap(), SizeMode = PictureBoxSizeMode.AutoSize });
+                message.Controls.Add(new Label { Text = args.Text, AutoSize = true, MaximumSize = new Size(420, 0), Margin = new Padding(12) });
+                var bar = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Anchor = AnchorStyles.None };
+                var table = new TableLayoutPanel { AutoSize = true, Padding = new Padding(12) };
+                table.Controls.Add(message, 0, 0);
                 table.Controls.Add(bar, 0, 1);
-                table.SetColumnSpan(bar, 2);
                 form.Controls.Add(table);
 
                 var buttons = new MessageButtonCollection();
