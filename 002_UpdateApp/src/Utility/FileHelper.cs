@@ -47,7 +47,7 @@ namespace Utility
                 using (FileStream destinationStream = new FileStream(_target, FileMode.Create, FileAccess.Write))
                 {
                     int bytesWritten;
-                    int totalBytesWritten = 0;
+                    long totalBytesWritten = 0;
                     long fileLength = sourceStream.Length;
 
                     byte[] byteArray = new byte[blockSize];

@@ -60,9 +60,11 @@ namespace UpdateApp.Package.Utility
         #region Create Circle Label
         public static void CreateCircleLabel(Label lbl, Color color)
         {
-            System.Drawing.Drawing2D.GraphicsPath gp = new System.Drawing.Drawing2D.GraphicsPath();
-            gp.AddEllipse(0, 0, lbl.Width, lbl.Height);
-            lbl.Region = new Region(gp);
+            using (System.Drawing.Drawing2D.GraphicsPath gp = new System.Drawing.Drawing2D.GraphicsPath())
+            {
+                gp.AddEllipse(0, 0, lbl.Width, lbl.Height);
+                lbl.Region = new Region(gp);
+            }
             lbl.BackColor = color;
         }
         #endregion
@@ -164,8 +166,8 @@ namespace UpdateApp.Package.Utility
 
         #region Relase Memory
         [DllImport("kernel32.dll")]
-        private static extern int SetProcessWorkingSetSize(IntPtr process, int
-        minimumWorkingSetSize, int maximumWorkingSetSize);
+        private static extern int SetProcessWorkingSetSize(IntPtr process, IntPtr
+        minimumWorkingSetSize, IntPtr maximumWorkingSetSize);
 
         public static void ReleaseMemory()
         {
@@ -178,7 +180,7 @@ namespace UpdateApp.Package.Utility
                 {
                     // Passing -1 for both sizes asks Windows to trim the working set. Pages come
                     // back on demand.
-                    SetProcessWorkingSetSize(Process.GetCurrentProcess().Handle, -1, -1);
+                    SetProcessWorkingSetSize(Process.GetCurrentProcess().Handle, (IntPtr)(-1), (IntPtr)(-1));
                 }
             }
             catch
