@@ -60,11 +60,10 @@ namespace UpdateApp.Package.Utility
         #region Create Circle Label
         public static void CreateCircleLabel(Label lbl, Color color)
         {
-            using (System.Drawing.Drawing2D.GraphicsPath gp = new System.Drawing.Drawing2D.GraphicsPath())
-            {
-                gp.AddEllipse(0, 0, lbl.Width, lbl.Height);
-                lbl.Region = new Region(gp);
-            }
+            System.Drawing.Drawing2D.GraphicsPath gp = new System.Drawing.Drawing2D.GraphicsPath();
+            gp.AddEllipse(0, 0, lbl.Width, lbl.Height);
+            lbl.Region = new Region(gp);
+            gp.Dispose();
             lbl.BackColor = color;
         }
         #endregion
