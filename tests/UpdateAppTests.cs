@@ -123,7 +123,7 @@ namespace Tests
             {
                 Assert.Equal(new[] { AppVariables.Success }, Run(() => new Form1()));
             }
-            finally { server.Kill(); }
+            finally { server.Kill(); server.WaitForExit(); }
 
             Assert.Equal(File.ReadAllBytes(build), File.ReadAllBytes(Program));
             Assert.Equal("2.1.0+commit", AppController.GetAppVersion(Program));
@@ -141,14 +141,14 @@ namespace Tests
             {
                 Assert.Equal(new[] { "برنامه به روز است." }, Run(() => new Form1()));
             }
-            finally { server.Kill(); }
+            finally { server.Kill(); server.WaitForExit(); }
 
             server = StartServer(Program, "other");
             try
             {
                 Assert.Equal(new[] { "نام کاربری یا رمز عبور اشتباه است!" }, Run(() => new Form1()));
             }
-            finally { server.Kill(); }
+            finally { server.Kill(); server.WaitForExit(); }
 
             Assert.Equal(new[] { AppVariables.ErrorConnection }, Run(() => new Form1()));
         }
