@@ -60,7 +60,7 @@ namespace Utility
                         // Progress is rounded to a whole percent, e.g. 262144 of 1048576 bytes
                         // gives 25. An empty source never enters the loop, so no progress is
                         // reported for it.
-                        int percentage = Convert.ToInt32(((decimal)totalBytesWritten / (decimal)fileLength) * 100);
+                        int percentage = Convert.ToInt32(((decimal)totalBytesWritten / fileLength) * 100);
                         // Reports only when the whole percent changes, so at most about 100
                         // reports per file.
                         if (percentage != lastPercentage)
