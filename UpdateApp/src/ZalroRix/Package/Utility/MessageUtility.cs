@@ -148,11 +148,11 @@ namespace ZalroRix.Package.Utility
                     yesButton.Text = "تایید";
                 }
 
-                if (buttons[DialogResult.Cancel] is SimpleButton noButton)
+                if (buttons[DialogResult.Cancel] is SimpleButton cancelButton)
                 {
-                    noButton.Appearance.FontSizeDelta = 1;
-                    noButton.Height += 12;
-                    noButton.Text = "انصراف";
+                    cancelButton.Appearance.FontSizeDelta = 1;
+                    cancelButton.Height += 12;
+                    cancelButton.Text = "انصراف";
                 }
             };
 
